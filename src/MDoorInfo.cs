@@ -52,7 +52,7 @@ public class MDoorInfo : MonoBehaviour {
 	
 	public bool GetReadOk()
 	{
-		return _rValue;
+		return isOk;
 	}
 	
 	public string GetResponed()

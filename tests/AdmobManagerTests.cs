@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using com.unity3d.player;
 using UnityEngine;
 using Xunit;
 
@@ -30,5 +31,24 @@ public class AdmobManagerTests
 		AdmobManager.Instance.positiveCallback("again");
 
 		Assert.Equal(new[] { "OK" }, pressed);
+	}
+
+	[Fact]
+	public void AlertDialogReachesTheActivityAndItsButtonTheSubscribers()
+	{
+		List<string> pressed = new List<string>();
+		AdmobManager.OnPositiveBtnCallback += pressed.Add;
+
+		string shown = TestConsole.Capture(() =>
+		{
+			AdmobManager.Instance.showAlertDialog("Quit", "Leave the game?", "Yes");
+			AdmobManager.Instance.showAlertDialog("Save", "Keep it?", "Keep", "Drop");
+		});
+		UnityPlayer.UnitySendMessage("AdmobManager", "positiveCallback", "Yes");
+		AdmobManager.Instance.clearCallback();
+
+		Assert.Contains("Quit: Leave the game? [Yes]", shown);
+		Assert.Contains("Save: Keep it? [Keep] [Drop]", shown);
+		Assert.Equal(new[] { "Yes" }, pressed);
 	}
 }
