@@ -65,6 +65,9 @@ public class TelecomInApp
 		
 		Debug.Log("TELCOM_Init");
 		
+		_inAppJavaObject = new AndroidJavaObject(BillingCONST.PLUGIN_PKG + "." + CHOICE_TELECOM);
+		_Initilized = _inAppJavaObject.Call<bool>("init");
+		
 		if(!_Initilized)
 		{
 			Debug.Log("TELCOM_Init is failed");
