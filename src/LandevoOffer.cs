@@ -106,7 +106,7 @@ public class LandevoOffer
 							// Reading through ToString accepts the Id whether the JSON holds a
 							// number or a numeric string. A value with a fraction fails
 							// int.TryParse and drops the entry.
-							bool l_parse_result = int.TryParse (l_currencyinfo ["Id"].ToString (), out l_tryparse_id);
+							bool l_parse_result = int.TryParse (Convert.ToString (l_currencyinfo ["Id"]), out l_tryparse_id);
 							if (l_parse_result) {
 								l_currency._id = l_tryparse_id;
 							} else {
@@ -130,7 +130,7 @@ public class LandevoOffer
 					
 						if (l_currencyinfo.ContainsKey ("DevicePayoutAmount")) {
 							double l_tryparse_payoutAmount = 0;
-							bool l_parse_result = double.TryParse (l_currencyinfo ["DevicePayoutAmount"].ToString (), out l_tryparse_payoutAmount);
+							bool l_parse_result = double.TryParse (Convert.ToString (l_currencyinfo ["DevicePayoutAmount"]), out l_tryparse_payoutAmount);
 							if (l_parse_result) {
 								l_currency._payoutAmount = l_tryparse_payoutAmount;
 							} 
@@ -146,7 +146,7 @@ public class LandevoOffer
 							bool l_tryparse_isDefault;
 							// The TryParse result is ignored. Anything but "true" or "false" (in
 							// any case) yields false, not the default true.
-							bool.TryParse (l_currencyinfo ["IsDefault"].ToString (), out l_tryparse_isDefault);
+							bool.TryParse (Convert.ToString (l_currencyinfo ["IsDefault"]), out l_tryparse_isDefault);
 							l_currency._isDefault = l_tryparse_isDefault;
 						}
 					
@@ -430,7 +430,7 @@ public class LandevoOffer
 					if (l_offerdata != null) {
 						if (l_offerdata.ContainsKey ("Id")) {
 							int l_tryparse_id;
-							bool l_parse_result = int.TryParse (l_offerdata ["Id"].ToString (), out l_tryparse_id);
+							bool l_parse_result = int.TryParse (Convert.ToString (l_offerdata ["Id"]), out l_tryparse_id);
 							if (l_parse_result) {
 								l_offer._id = l_tryparse_id;
 							}
@@ -458,7 +458,7 @@ public class LandevoOffer
 						if (l_offerdata.ContainsKey ("IsFeatured")) {
 							bool l_tryparse_isfeatured;
 							// An unreadable IsFeatured becomes false.
-							bool.TryParse (l_offerdata ["IsFeatured"].ToString (), out l_tryparse_isfeatured);
+							bool.TryParse (Convert.ToString (l_offerdata ["IsFeatured"]), out l_tryparse_isfeatured);
 							l_offer._isFeatured = l_tryparse_isfeatured;
 						}
 						
@@ -469,7 +469,7 @@ public class LandevoOffer
 						
 						if (l_offerdata.ContainsKey ("PurchasePrice")) {
 							double l_tryparse_purchasePrice;
-							bool l_parse_result = double.TryParse (l_offerdata ["PurchasePrice"].ToString (), out l_tryparse_purchasePrice);
+							bool l_parse_result = double.TryParse (Convert.ToString (l_offerdata ["PurchasePrice"]), out l_tryparse_purchasePrice);
 							if (l_parse_result) {
 								l_offer._purchasePrice = l_tryparse_purchasePrice;
 							} else {
@@ -483,7 +483,7 @@ public class LandevoOffer
 							double l_tryparse_publisherPayoutAmount;
 							// The parse result is ignored: a present but non-numeric value stores
 							// 0, so only a missing key leaves -1.
-							double.TryParse (l_offerdata ["PublisherPayoutAmount"].ToString (), out l_tryparse_publisherPayoutAmount);
+							double.TryParse (Convert.ToString (l_offerdata ["PublisherPayoutAmount"]), out l_tryparse_publisherPayoutAmount);
 							l_offer._publisherPayoutAmount = l_tryparse_publisherPayoutAmount;
 						}
 						
@@ -510,7 +510,7 @@ public class LandevoOffer
 						
 						if (l_offerdata.ContainsKey ("PayoutConversionType")) {
 							int l_tryparse_payoutConversionType;
-							bool l_parse_result = int.TryParse (l_offerdata ["PayoutConversionType"].ToString (), out l_tryparse_payoutConversionType);
+							bool l_parse_result = int.TryParse (Convert.ToString (l_offerdata ["PayoutConversionType"]), out l_tryparse_payoutConversionType);
 							if (l_parse_result) {
 								// The cast keeps any integer, so PayoutConversionType can hold a
 								// value outside the three named members.

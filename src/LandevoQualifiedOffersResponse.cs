@@ -100,7 +100,7 @@ public class LandevoQualifiedOffersResponse
 			
 			if (l_offerinfo.ContainsKey ("TotalOfferCount")) {
 				int l_tryparse_totalOfferCount;
-				int.TryParse (l_offerinfo ["TotalOfferCount"].ToString (), out l_tryparse_totalOfferCount);
+				int.TryParse (Convert.ToString (l_offerinfo ["TotalOfferCount"]), out l_tryparse_totalOfferCount);
 				l_qualifiedOffers._totalOfferCount = l_tryparse_totalOfferCount;
 			}
 		}

@@ -64,7 +64,7 @@ public class LandevoSessionResponse
 						long l_tryparse_sessionId;
 						// The parse result is ignored, so an unreadable SessionId stores 0, not
 						// -1.
-						long.TryParse (l_session_obj ["SessionId"].ToString (), out l_tryparse_sessionId);
+						long.TryParse (Convert.ToString (l_session_obj ["SessionId"]), out l_tryparse_sessionId);
 						l_session._sessionId = l_tryparse_sessionId;
 					} else {//did not contain SessionId
 						return null;
@@ -76,14 +76,14 @@ public class LandevoSessionResponse
 			// inside Session.
 			if (l_sessioninfo.ContainsKey ("LandevoDeviceId")) {
 				long l_tryparse_landevoDeviceId;
-				long.TryParse (l_sessioninfo ["LandevoDeviceId"].ToString (), out l_tryparse_landevoDeviceId);
+				long.TryParse (Convert.ToString (l_sessioninfo ["LandevoDeviceId"]), out l_tryparse_landevoDeviceId);
 				l_session._landevoDeviceId = l_tryparse_landevoDeviceId;
 			}
 			
 			// Absent keeps the default true. A present but unreadable value becomes false.
 			if (l_sessioninfo.ContainsKey ("IsAfppOfferwallEnabled")) {
 				bool l_tryparse_isAfppOfferwallEnabled;
-				bool.TryParse (l_sessioninfo ["IsAfppOfferwallEnabled"].ToString (), out l_tryparse_isAfppOfferwallEnabled);
+				bool.TryParse (Convert.ToString (l_sessioninfo ["IsAfppOfferwallEnabled"]), out l_tryparse_isAfppOfferwallEnabled);
 				l_session._isAfppOfferwallEnabled = l_tryparse_isAfppOfferwallEnabled;
 			}
 		}
